@@ -3,12 +3,6 @@ using Microsoft.Data.SqlClient;
 
 namespace EasyStorage.Integration.Desktop.Worker.Optima.Modules.Administration.Dictionary.ES.Services;
 
-public interface IOptimaESActionDictionaryService
-{
-    int GetWmsActionValue(string connectionString, string wmsActionName, string wmsActionValueText);
-    int GetWmsAttributeId(string connectionString, string attributeName);
-}
-
 public class OptimaESActionDictionaryService : IOptimaESActionDictionaryService
 {
     /// <summary>

@@ -168,7 +168,7 @@ public class PurchaseDbService
                 sendToWmsText,
                 maxResults,
                 productSetAsProductAttributeId,
-                wmsProductSetAsProductAttributeValue
+                productSetAsProductAttributeValue = wmsProductSetAsProductAttributeValue
             })).ToList();
 
         // The purchase query returns one row per item, so ids repeat and are made distinct first.

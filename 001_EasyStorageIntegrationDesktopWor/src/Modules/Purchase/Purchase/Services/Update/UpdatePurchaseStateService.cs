@@ -3,7 +3,7 @@ using EasyStorage.Integration.Desktop.Worker.Optima.Modules.Purchase.Purchase.Se
 
 namespace EasyStorage.Integration.Desktop.Worker.Optima.Modules.Purchase.Purchase.Services.Update;
 
-public class UpdatePurchaseStateService
+public class UpdatePurchaseStateService : IUpdatePurchaseStateService
 {
     private readonly PurchaseDbService _purchaseDbService;
 

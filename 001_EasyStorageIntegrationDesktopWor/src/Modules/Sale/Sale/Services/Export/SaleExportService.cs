@@ -1,5 +1,4 @@
 using EasyStorage.Common.Infrastructure.Extensions;
-using EasyStorage.Integration.Common.Infrastructure.Extensions;
 using EasyStorage.Integration.Common.Modules.Sale.Customer;
 using EasyStorage.Integration.Common.Modules.Sale.Sale;
 using EasyStorage.Integration.Common.Modules.Warehouse.Warehouse;

@@ -3,7 +3,7 @@ using EasyStorage.Integration.Desktop.Worker.Optima.Modules.Sale.Sale.Services.D
 
 namespace EasyStorage.Integration.Desktop.Worker.Optima.Modules.Sale.Sale.Services.Update
 {
-    public class UpdateSaleStateService
+    public class UpdateSaleStateService : IUpdateSaleStateService
     {
         private readonly SaleDbService _saleDbService;
 

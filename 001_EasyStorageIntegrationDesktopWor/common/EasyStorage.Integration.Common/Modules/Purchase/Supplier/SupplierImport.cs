@@ -1,0 +1,3 @@
+namespace EasyStorage.Integration.Common.Modules.Purchase.Supplier;
+
+public record SupplierImport(string Reference, string? Name, string? CountryIsoCode);

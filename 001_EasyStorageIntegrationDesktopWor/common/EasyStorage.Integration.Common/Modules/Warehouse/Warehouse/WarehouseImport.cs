@@ -1,0 +1,7 @@
+namespace EasyStorage.Integration.Common.Modules.Warehouse.Warehouse;
+
+public interface IWarehouseImport
+{
+}
+
+public record WarehouseImport(string Symbol, string? Name) : IWarehouseImport;
