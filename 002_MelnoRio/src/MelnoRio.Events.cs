@@ -3,6 +3,8 @@
  * handler delegates, and the other halves of the two event providers, which join each event to the
  * provider's add_/remove_ methods and clean up in Finalize.
  */
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("EasyStorage.Integration.Desktop.Worker.Optima.Tests")]
+
 namespace MelnoRio
 {
     using System;
