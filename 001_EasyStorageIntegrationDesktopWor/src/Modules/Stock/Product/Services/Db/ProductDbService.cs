@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Dapper;
+using EasyStorage.Common.Modules.Stock.MeasurementUnit;
 using EasyStorage.Integration.Desktop.Worker.Common.Messages.Modules.Stock.Optima;
 using EasyStorage.Integration.Desktop.Worker.Optima.Infrastructure.Enum;
 using EasyStorage.Integration.Desktop.Worker.Optima.Modules.Stock.Product.Models;
