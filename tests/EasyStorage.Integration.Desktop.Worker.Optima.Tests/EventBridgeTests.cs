@@ -52,6 +52,7 @@ public class EventBridgeTests
 
         events.OnLogoutEvent += firstHandler;
         events.OnLogoutEvent += () => second++;
+        Assert.Equal(2, source.Sinks.Count);
         source.Raise<ILogoutEvent>(sink => sink.OnLogoutEvent());
         events.OnLogoutEvent -= firstHandler;
         source.Raise<ILogoutEvent>(sink => sink.OnLogoutEvent());
