@@ -12,7 +12,7 @@ namespace EasyStorage.Integration.Desktop.Worker.Optima.Tests;
 public sealed class OptimaDatabase : IDisposable
 {
     public const string Name = "Optima";
-    public const string ConfigurationName = "CDN_KNF_Konfiguracja";
+    public const string ConfigurationName = "Konfiguracja";
 
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "optima-tests", Guid.NewGuid().ToString("N"));
     private readonly TdsServer _server;

@@ -1,3 +1,5 @@
+using System.Net.Http.Json;
+using System.Text.Json;
 using EasyStorage.Common.Infrastructure.BusinessErrors.Exceptions;
 using EasyStorage.Common.Modules.Sale.Sale;
 using EasyStorage.Integration.Common.Modules.Sale.Sale;
@@ -5,6 +7,7 @@ using EasyStorage.Integration.Common.Shared.ImportEntity;
 using EasyStorage.Integration.Desktop.Worker.Common.Messages.Modules.Sale.Sale.Optima;
 using EasyStorage.Integration.Desktop.Worker.Optima.Modules.Sale.Sale.Services.Export;
 using EasyStorage.Integration.Desktop.Worker.Optima.Modules.Sale.Sale.Services.Update;
+using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
 namespace EasyStorage.Integration.Desktop.Worker.Optima.Tests;
@@ -76,6 +79,19 @@ public class SaleTests : IDisposable
         Assert.Equal("I / ACME / 100", sale.InvoiceCustomer.Reference);
         Assert.Equal(new object[] { new SaleProductImport("10", "590001", "T1", 2), new SaleProductSetImport("11", null, "Z1", 1) }, sale.Items);
         Assert.False(sale.WithoutSendToWmsAttribute);
+    }
+
+    [Fact]
+    public async Task WebHostNamesTheKindOfEachSaleLine()
+    {
+        await using var factory = new WebApplicationFactory<Program>();
+        using var client = factory.CreateClient();
+
+        var response = await client.PostAsJsonAsync("/sales/export", ExportSettings());
+
+        response.EnsureSuccessStatusCode();
+        var items = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement[0].GetProperty("entity").GetProperty("items");
+        Assert.Equal(["SaleProductImport", "SaleProductSetImport"], items.EnumerateArray().Select(i => i.GetProperty("$type").GetString()));
     }
 
     [Fact]

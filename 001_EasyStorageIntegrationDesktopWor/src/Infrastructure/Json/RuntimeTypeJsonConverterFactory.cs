@@ -6,7 +6,9 @@ namespace EasyStorage.Integration.Desktop.Worker.Optima.Infrastructure.Json;
 
 /// <summary>
 /// Writes a value declared as an interface with every field of its runtime type, so replies do not
-/// shrink to the interface. Collections are left to the serializer; only writing is supported.
+/// shrink to the interface, and names that type first as "$type" (a generic type without its arity),
+/// so the reader can tell the kinds apart. Collections are left to the serializer; only writing is
+/// supported.
 /// </summary>
 public class RuntimeTypeJsonConverterFactory : JsonConverterFactory
 {
@@ -22,6 +24,13 @@ public class RuntimeTypeJsonConverterFactory : JsonConverterFactory
             => throw new NotSupportedException($"{typeToConvert} is written only.");
 
         public override void Write(Utf8JsonWriter writer, T value, JsonSerializerOptions options)
-            => JsonSerializer.Serialize(writer, value, value!.GetType(), options);
+        {
+            var type = value!.GetType();
+            writer.WriteStartObject();
+            writer.WriteString("$type", type.Name.Split('`')[0]);
+            foreach (var property in JsonSerializer.SerializeToElement(value, type, options).EnumerateObject())
+                property.WriteTo(writer);
+            writer.WriteEndObject();
+        }
     }
 }
