@@ -118,6 +118,26 @@ public class StockTests : IDisposable
         Assert.IsType<ExternalIntegrationProductSetHasComponenetsWithNotSupportedQuantityException>(errors[2]);
     }
 
+    [Fact(Timeout = 20000)]
+    public async Task SetsThatContainThemselvesThroughOtherSetsEndTheExport()
+    {
+        _db.Execute("""
+            insert into Towary (Twr_TwrId, Twr_Kod, Twr_Nazwa, Twr_JM, Twr_Produkt) values
+                (5, 'Z0', 'Sam w sobie', 'szt', 1), (40, 'Z6', 'Zestaw A', 'szt', 1), (41, 'Z7', 'Zestaw B', 'szt', 1);
+            insert into ProdReceptury (PdR_PdRId, PdR_TwrId, PdR_Domyslna) values (7, 5, 1), (8, 40, 1), (9, 41, 1);
+            insert into ProdSkladniki (PdS_PdRId, PdS_TwrId, PdS_IloscJM) values (7, 5, 1), (8, 41, 1), (8, 10, 1), (9, 40, 1);
+            """);
+
+        var sets = await ExportProductSets();
+        var self = await _db.Get<ProductSetExportService>().ExportProductSets(_db.ConnectionString, 0, 100, 0, "ZESTAW_JAKO_TOWAR", "TAK", 5);
+
+        Assert.Equal(["5", "20", "21", "40", "41"], sets.Select(s => s.Reference.Reference));
+        var setA = (ProductSetImport)((ImportEntity<StockItemImportEntityReference, IProductSetImport>)sets[3]).Entity;
+        var setB = setA.Components.Cast<ProductSetComponentImport>().Single(c => c.StockItem.Reference.Reference == "41").StockItem;
+        Assert.IsType<ExternalIntegrationProductSetIsComponentOfItselfException>(((ImportEntityError<StockItemImportEntityReference, IProductSetImport>)setB).Exception);
+        Assert.IsType<ExternalIntegrationProductSetIsComponentOfItselfException>(((ImportEntityError<StockItemImportEntityReference, IProductSetImport>)Assert.Single(self)).Exception);
+    }
+
     [Fact]
     public async Task StockIsTheLatestDatedQuantityLessReservationsPerWarehouse()
     {

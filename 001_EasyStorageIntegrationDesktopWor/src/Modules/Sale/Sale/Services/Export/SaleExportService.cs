@@ -84,7 +84,7 @@ public class SaleExportService : ISaleExportService
                 p.Key.InvoiceCustomerCity,
                 p.Key.InvoiceCustomerStreet,
                 p.Key.InvoiceCustomerPostCode,
-                p.Key.ShippingCustomerName,
+                p.Key.InvoiceCustomerName,
                 null,
                 null,
                 p.Key.InvoiceCustomerCountryIsoCode,
@@ -114,8 +114,8 @@ public class SaleExportService : ISaleExportService
                 p.Key.ShippingCustomerStreet,
                 p.Key.ShippingCustomerPostCode);
 
-            // Only the lines that share the first RelatedDocumentNumber become stock items. Lines
-            // grouped under any other related document number are left out, although every number
+            // The query repeats every line once per related document, so the lines under the first
+            // RelatedDocumentNumber are all of them and the other groups are copies. Every number
             // still goes into the comments.
             var firstItem = p.GroupBy(x => x.RelatedDocumentNumber).FirstOrDefault();
             

@@ -33,7 +33,7 @@ public class ProductSetExportService
     private async Task<IEnumerable<IImportEntity<StockItemImportEntityReference>>> ExportInternal(
         string connectionString, int pageNumber, int pageSize, int lastImportedProductSetId,
         string? wmsProductSetAsProductAttributeName, string? wmsProductSetAsProductAttributeValue,
-        List<int>? exactProductSetIds)
+        List<int>? exactProductSetIds, Dictionary<int, HashSet<int>>? containingProductSetIds = null)
     {
         // The offset is pageNumber * pageSize, so page 2 of size 50 skips 50 * 2 = 100 rows.
         var productSets = await _productSetDbService.Get(connectionString, pageNumber * pageSize, pageSize, lastImportedProductSetId,
@@ -57,13 +57,21 @@ public class ProductSetExportService
         
         if (productComponentIds.Any())
         {
-            // A set is marked when any of its recipe rows names its own id as a component.
-            productSetsInTheirOwnComponents = groupedProductSets.Where(p => p.Any(pc => pc.Component_Twr_TwrId == p.Key.Twr_TwrId)).Select(p => p.Key.Twr_TwrId).ToList();
-            // Recursion exports nested sets as components; self-containing sets are excluded from
-            // the ids so the call does not ask for the same set again. The page size equals the id
-            // count so every requested component fits on one page.
-            productSetsComponents = (await ExportInternal(connectionString, 0, productComponentIds.Count, 0,
-                wmsProductSetAsProductAttributeName, wmsProductSetAsProductAttributeValue, productComponentIds.Except(productSetsInTheirOwnComponents).ToList())).ToList();
+            // A set is marked when any of its recipe rows names its own id, or the id of a set that
+            // contains it further up the recursion, as a component.
+            productSetsInTheirOwnComponents = groupedProductSets.Where(p => p.Any(pc => pc.Component_Twr_TwrId == p.Key.Twr_TwrId || containingProductSetIds?.GetValueOrDefault(p.Key.Twr_TwrId)?.Contains(pc.Component_Twr_TwrId) == true)).Select(p => p.Key.Twr_TwrId).ToList();
+            // Each component carries the ids of every set that contains it, so a cycle of sets is
+            // marked one level down instead of being asked for again and again.
+            var componentContainingProductSetIds = groupedProductSets.SelectMany(p => p.Select(pc => (pc.Component_Twr_TwrId, Ids: (containingProductSetIds?.GetValueOrDefault(p.Key.Twr_TwrId) ?? []).Append(p.Key.Twr_TwrId))))
+                .GroupBy(c => c.Component_Twr_TwrId).ToDictionary(c => c.Key, c => c.SelectMany(x => x.Ids).ToHashSet());
+            // Recursion exports nested sets as components; marked sets are excluded from the ids so
+            // the call does not ask for the same set again, and with no ids left it is not made, as
+            // an empty id list would page through all sets. The page size equals the id count so
+            // every requested component fits on one page.
+            var nestedProductSetIds = productComponentIds.Except(productSetsInTheirOwnComponents).ToList();
+            if (nestedProductSetIds.Any())
+                productSetsComponents = (await ExportInternal(connectionString, 0, productComponentIds.Count, 0,
+                    wmsProductSetAsProductAttributeName, wmsProductSetAsProductAttributeValue, nestedProductSetIds, componentContainingProductSetIds)).ToList();
         }        
         //products as components
         var productsComponentIds = groupedProductSets.SelectMany(p => p.Where(ps => ps.Component_Twr_Produkt == StockImportEntityTypeEnum.Product).Select(ps => ps.Component_Twr_TwrId)).ToList();
