@@ -22,7 +22,7 @@ namespace MelnoRio
     /// method. The IDs skip values, so a new member's ID must come from the type library, not from
     /// its neighbours.
     /// </summary>
-    [TypeLibType(((short) (4160)))]
+    [TypeLibType(4160)]
     [ComImport()]
     [Guid("31B87CF8-92E3-4912-9472-2AB270A56CC6")]
     public interface IApplication : IBaseRoot

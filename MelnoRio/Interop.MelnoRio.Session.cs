@@ -4,11 +4,11 @@ namespace MelnoRio
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.CustomMarshalers;
 
-    [ComImport, GuidAttribute("DA20AF46-580C-444D-ABE9-7B16582CB86B"), TypeLibType((short) 4160)]
+    [ComImport, GuidAttribute("DA20AF46-580C-444D-ABE9-7B16582CB86B"), TypeLibType(4160)]
     public interface IServerCollection : IAdoCollection
     {
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
-        [System.Runtime.InteropServices.TypeLibFunc((short) 1), DispId(-4)]
+        [System.Runtime.InteropServices.TypeLibFunc(1), DispId(-4)]
         System.Collections.IEnumerator GetEnumerator();
         [return: MarshalAs(UnmanagedType.IDispatch)]
         [System.Runtime.InteropServices.DispId(2)]
@@ -30,7 +30,7 @@ namespace MelnoRio
         void Reload();
     }
 
-    [ComImport, GuidAttribute("039A61C4-AB6D-4586-BCCF-6B69C57C03EF"), TypeLibType((short) 4160)]
+    [ComImport, GuidAttribute("039A61C4-AB6D-4586-BCCF-6B69C57C03EF"), TypeLibType(4160)]
     public interface ISession
     {
         [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -60,21 +60,21 @@ namespace MelnoRio
         void RemoveObject([MarshalAs(UnmanagedType.IDispatch), In] object pObject);
     }
 
-    [ComImport, GuidAttribute("41B903E8-55F6-490A-93EE-C5475B8C184B"), TypeLibType((short) 0x40), InterfaceType((short) 1)]
+    [ComImport, GuidAttribute("41B903E8-55F6-490A-93EE-C5475B8C184B"), TypeLibType(0x40), InterfaceType(1)]
     public interface ISessionable
     {
         [System.Runtime.InteropServices.DispId(0x37)]
         void RemoveObjectsFromSession();
     }
 
-    [ComImport, InterfaceType((short) 1), TypeLibType((short) 0x40), GuidAttribute("190260C1-8862-40FE-979B-8BCC9028567C")]
+    [ComImport, InterfaceType(1), TypeLibType(0x40), GuidAttribute("190260C1-8862-40FE-979B-8BCC9028567C")]
     public interface IStateable
     {
         [System.Runtime.InteropServices.DispId(8)]
         object State { [return: MarshalAs(UnmanagedType.IDispatch)][System.Runtime.InteropServices.DispId(8)] get; [param: MarshalAs(UnmanagedType.IDispatch), In][System.Runtime.InteropServices.DispId(8)] set; }
     }
 
-    [ComImport, GuidAttribute("AD846033-E922-49F6-A077-12DB44CA22EE"), TypeLibType((short) 4160)]
+    [ComImport, GuidAttribute("AD846033-E922-49F6-A077-12DB44CA22EE"), TypeLibType(4160)]
     public interface IStempel
     {
         [System.Runtime.InteropServices.DispId(9)]
@@ -99,7 +99,7 @@ namespace MelnoRio
         void RejestrOperacjiUstawNazwe([MarshalAs(UnmanagedType.BStr)] string Opis);
     }
 
-    [GuidAttribute("29EF7D8B-5A30-49BB-928F-2A5C3A2D99DA"), TypeLibType((short) 4160), ComImport]
+    [GuidAttribute("29EF7D8B-5A30-49BB-928F-2A5C3A2D99DA"), TypeLibType(4160), ComImport]
     public interface ITransactionOpt
     {
         [System.Runtime.InteropServices.DispId(1)]
@@ -108,7 +108,7 @@ namespace MelnoRio
         void SetComplete();
     }
 
-    [ComImport, InterfaceType((short) 1), GuidAttribute("65A1AFAF-B872-4AF0-94BD-C3BAFAAFEBC5"), TypeLibType((short) 0x40)]
+    [ComImport, InterfaceType(1), GuidAttribute("65A1AFAF-B872-4AF0-94BD-C3BAFAAFEBC5"), TypeLibType(0x40)]
     public interface IVerifiable
     {
         [System.Runtime.InteropServices.DispId(9)]
@@ -140,14 +140,14 @@ namespace MelnoRio
         KeyManagerSaveCredentialStatus_OK = 0
     }
 
-    [GuidAttribute("583CEC01-041F-4007-B259-0ABC41B45B96"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None), ComImport]
+    [GuidAttribute("583CEC01-041F-4007-B259-0ABC41B45B96"), TypeLibType(2), ClassInterface(ClassInterfaceType.None), ComImport]
     public class LinkCollectionClass : RensaTo.IProvideClassInfo2, ILinkCollection, LinkCollection, RensaTo.IProvideClassInfo, ICollection, IAdoCollection
     {
         // Methods
         [System.Runtime.InteropServices.DispId(4)]
         public virtual extern void Resync([In, Optional, MarshalAs(UnmanagedType.Struct)] object vWhere);
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
-        [System.Runtime.InteropServices.DispId(-4), System.Runtime.InteropServices.TypeLibFunc((short) 1)]
+        [System.Runtime.InteropServices.DispId(-4), System.Runtime.InteropServices.TypeLibFunc(1)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
         [System.Runtime.InteropServices.DispId(0x34)]
         public virtual extern void Reload();
@@ -166,7 +166,7 @@ namespace MelnoRio
         [System.Runtime.InteropServices.DispId(11), System.Runtime.CompilerServices.SpecialName]
         public virtual extern object get_Bookmark([In, MarshalAs(UnmanagedType.Struct)] object vObject);
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
-        [System.Runtime.InteropServices.TypeLibFunc((short) 1)]
+        [System.Runtime.InteropServices.TypeLibFunc(1)]
         extern System.Collections.IEnumerator MelnoRio.ICollection.GetEnumerator();
         extern object MelnoRio.ICollection.this[[In, MarshalAs(UnmanagedType.Struct)] object vIndex] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         extern int MelnoRio.ICollection.Count { get; }
@@ -178,7 +178,7 @@ namespace MelnoRio
         extern void MelnoRio.ICollection.RemoveObjectsFromSession();
         extern void MelnoRio.ICollection.RemoveObjectFromSession([In, MarshalAs(UnmanagedType.IDispatch)] object __MIDL__ICollection0000);
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
-        [System.Runtime.InteropServices.TypeLibFunc((short) 1)]
+        [System.Runtime.InteropServices.TypeLibFunc(1)]
         extern System.Collections.IEnumerator MelnoRio.IAdoCollection.GetEnumerator();
         extern object MelnoRio.IAdoCollection.this[[In, MarshalAs(UnmanagedType.Struct)] object vIndex] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         extern int MelnoRio.IAdoCollection.Count { get; }

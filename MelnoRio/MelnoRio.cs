@@ -79,7 +79,7 @@ namespace MelnoRio {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Guid IID_ILogoutEvent = new System.Guid(new byte[] { 95, 82, 49, 199, 194, 244, 66, 76, 181, 194, 176, 70, 218, 88, 224, 143});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_ILogoutEvent, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -250,7 +250,7 @@ namespace MelnoRio {
                     184, 
                     33});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__ICollectionEvents, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

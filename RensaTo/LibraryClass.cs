@@ -5,7 +5,7 @@ namespace RensaTo
     
     [ComImportAttribute()]
     [GuidAttribute("6FE8272C-7E6A-4A77-AC78-D20C082C739F")]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(2)]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class LibraryClass : ILibrary, Library, IProvideClassInfo, IProvideClassInfo2, ISupportErrorInfo {
         

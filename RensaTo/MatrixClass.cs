@@ -6,7 +6,7 @@ namespace RensaTo
     [ComImportAttribute()]
     [GuidAttribute("3080BCB1-3EF1-4E0F-B0DF-CDBF6B9C4AE1")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(2)]
     public class MatrixClass : IMatrix, Matrix, IProvideClassInfo, IProvideClassInfo2, ISupportErrorInfo, System.Collections.IEnumerable {
         
         [DispIdAttribute(-4)]

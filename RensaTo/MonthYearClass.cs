@@ -5,7 +5,7 @@ namespace RensaTo
     
     [ComImportAttribute()]
     [GuidAttribute("96E57126-C778-423B-99B4-A9622CC1935F")]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(2)]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class MonthYearClass : IMonthYear, MonthYear, IProvideClassInfo, IProvideClassInfo2, ISupportErrorInfo {
         

@@ -6,7 +6,7 @@ namespace RensaTo
     [ComImportAttribute()]
     [GuidAttribute("8BF678B6-1BBC-4A13-A306-B7E1246D053A")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(2)]
     public class PerformanceLogClass : IPerformanceLog, PerformanceLog, IProvideClassInfo, IProvideClassInfo2, ISupportErrorInfo {
         
         [DispIdAttribute(1)]

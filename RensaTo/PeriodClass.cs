@@ -7,7 +7,7 @@ namespace RensaTo
     [GuidAttribute("69590B45-3078-446F-957B-6D4255FEB8BA")]
     [System.Reflection.DefaultMemberAttribute("IsEmpty")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(2)]
     public class PeriodClass : IPeriodObj, Period, IPeriod, IProvideClassInfo, IProvideClassInfo2, ISupportErrorInfo {
         
         [DispIdAttribute(3)]
