@@ -14,14 +14,13 @@ public class OptimaESActionDictionaryService : IOptimaESActionDictionaryService
     {
         // Dapper opens the closed connection for this query and closes it afterwards.
         using var connection = new SqlConnection(connectionString);
-        var attributeValueId = connection.QueryFirstOrDefault<int>(
+        return connection.QueryFirstOrDefault<int>(
             @"
                                             select DeA_DeAId
                                             from [CALREBEX].[DefAtrElem]
                                             join [CALREBEX].[DefAtrybuty] on [DAE_DeAId] = [DeA_DeAId]
                                             where [DeA_Kod] = @wmsActionName and [DAE_Wartosc] = @wmsActionValueText",
             new { wmsActionName, wmsActionValueText });
-        return attributeValueId;
     }
 
     /// <summary>
@@ -31,13 +30,12 @@ public class OptimaESActionDictionaryService : IOptimaESActionDictionaryService
     public int GetWmsAttributeId(string connectionString, string attributeName)
     {
         using var connection = new SqlConnection(connectionString);
-        var attributeValueId = connection.QueryFirstOrDefault<int>(
+        return connection.QueryFirstOrDefault<int>(
             @"
                                             select DeA_DeAId
                                             from [CALREBEX].[DefAtrybuty]
                                             where [DeA_Kod] = @attributeName
                                         ",
             new { attributeName });
-        return attributeValueId;
     }
 }

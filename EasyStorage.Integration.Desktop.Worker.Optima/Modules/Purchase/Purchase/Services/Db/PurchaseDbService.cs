@@ -175,15 +175,13 @@ public class PurchaseDbService
         // With no purchases, Dapper expands an empty list for "in @gids", which matches nothing.
         var gidsToFetch = purchases.Select(x => x.Gid).Distinct().ToArray();
 
-        var getAttributeValuesSqlBuilder = GetAttributeValuesSqlTemplate();
-        var getAttributeValuesQuery = getAttributeValuesSqlBuilder.RawSql;
         var attributes = (await connection.QueryAsync<PurchaseAttributeDbModel>(
-                getAttributeValuesQuery,
+                GetAttributeValuesSqlTemplate().RawSql,
                 new
                 {
                     gids = gidsToFetch,
                     commentAttributeNames = commentAttributeNames
-                })).ToList(); ;
+                })).ToList();
 
         await connection.CloseAsync();
 

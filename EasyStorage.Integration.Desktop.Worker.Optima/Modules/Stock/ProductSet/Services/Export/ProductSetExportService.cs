@@ -49,11 +49,11 @@ public class ProductSetExportService
             p.TwE_EAN
         }).ToList();
 
-        var productSetsComponents = new List<IImportEntity<StockItemImportEntityReference>>([]);
+        var productSetsComponents = new List<IImportEntity<StockItemImportEntityReference>>();
         
         //product sets as components
         var productComponentIds = groupedProductSets.SelectMany(p => p.Where(ps => ps.Component_Twr_Produkt == StockImportEntityTypeEnum.ProductSet).Select(ps => ps.Component_Twr_TwrId)).ToList();
-        var productSetsInTheirOwnComponents = new List<int>([]);
+        var productSetsInTheirOwnComponents = new List<int>();
         
         if (productComponentIds.Any())
         {
@@ -117,7 +117,7 @@ public class ProductSetExportService
                 // Any failure becomes an error entry for this set only, so the remaining sets are
                 // still returned.
                 return new ImportEntityError<StockItemImportEntityReference, IProductSetImport>(
-                    new StockItemImportEntityReference(p.Key?.Twr_TwrId.ToString(), p.Key?.TwE_EAN, p.Key?.Twr_Kod),
+                    new StockItemImportEntityReference(p.Key.Twr_TwrId.ToString(), p.Key.TwE_EAN, p.Key.Twr_Kod),
                     ex);
             }            
         }).ToList();
