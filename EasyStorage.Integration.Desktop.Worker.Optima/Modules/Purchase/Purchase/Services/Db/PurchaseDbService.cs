@@ -145,11 +145,11 @@ public class PurchaseDbService
         // every product with Twr_Produkt = 1 is then classed as 1.
         var productSetAsProductAttributeId = _optimaESActionDictionaryService.GetWmsAttributeId(connectionString, wmsProductSetAsProductAttributeName);
 
-        var getPurchasesIdsSqlBuilder = GetPurchasesIdsSqlTemplate(exportPz, exportPwPwp, exportFz, exportMm);
-        var getPurchasesSqlBuilder = GetPurchasesSqlTemplate();
+        var purchaseIdsTemplate = GetPurchasesIdsSqlTemplate(exportPz, exportPwPwp, exportFz, exportMm);
+        var purchasesTemplate = GetPurchasesSqlTemplate();
         // The id template holds only a CTE and the purchase template reads from it. They must be
         // sent as one batch, with the CTE text first.
-        var fullQuery = getPurchasesIdsSqlBuilder.RawSql + getPurchasesSqlBuilder.RawSql;
+        var fullQuery = purchaseIdsTemplate.RawSql + purchasesTemplate.RawSql;
 
         using var connection = new SqlConnection(connectionString);
         await connection.OpenAsync();

@@ -24,7 +24,7 @@ public class PurchaseExportService : IPurchaseExportService
     public async Task<List<IImportEntity<PurchaseImportEntityReference>>> ExportPurchasesProducts(
         OptimaGetPurchasesForExportSettings settings)
     {
-        var (purchaseDb, attributes) = await _purchaseDbService.GetWithStockItems(
+        var (purchaseItems, attributes) = await _purchaseDbService.GetWithStockItems(
             settings.ConnectionString,
             settings.CommentAttributeNames,
             settings.ExportPz,
@@ -40,7 +40,7 @@ public class PurchaseExportService : IPurchaseExportService
         // One database row per product line; grouping by the document header fields turns a
         // document's rows into one import record. A header field that differs between rows of the
         // same document splits it into several records.
-        return purchaseDb
+        return purchaseItems
             .GroupBy(p => new
                 {
                     p.Gid,

@@ -117,28 +117,28 @@ public class SaleExportService : ISaleExportService
             // The query repeats every line once per related document, so the lines under the first
             // RelatedDocumentNumber are all of them and the other groups are copies. Every number
             // still goes into the comments.
-            var firstItem = p.GroupBy(x => x.RelatedDocumentNumber).FirstOrDefault();
+            var firstRelatedDocumentLines = p.GroupBy(x => x.RelatedDocumentNumber).FirstOrDefault();
             
             // A document with no lines gives a sale with an empty item list, not a null one.
-            var saleItems = firstItem is null
+            var saleItems = firstRelatedDocumentLines is null
                 ? new List<ISaleStockItemImport>()
-                : firstItem.Select(p1 =>
+                : firstRelatedDocumentLines.Select(line =>
                 {
                     ISaleStockItemImport item = null;
 
                     // Any stock type other than Product or ProductSet becomes an unknown stock
                     // item, not an error.
-                    if (p1.StockType == StockImportEntityTypeEnum.Product)
+                    if (line.StockType == StockImportEntityTypeEnum.Product)
                     {
-                        item = new SaleProductImport(p1.ProductGid, p1.ProductBarcode, p1.ProductCode, p1.Quantity);
+                        item = new SaleProductImport(line.ProductGid, line.ProductBarcode, line.ProductCode, line.Quantity);
                     }
-                    else if (p1.StockType == StockImportEntityTypeEnum.ProductSet)
+                    else if (line.StockType == StockImportEntityTypeEnum.ProductSet)
                     {
-                        item = new SaleProductSetImport(p1.ProductGid, p1.ProductBarcode, p1.ProductCode, p1.Quantity);
+                        item = new SaleProductSetImport(line.ProductGid, line.ProductBarcode, line.ProductCode, line.Quantity);
                     }
                     else
                     {
-                        item = new SaleUnknownStockItemImport(p1.ProductGid, p1.ProductBarcode, p1.ProductCode, p1.Quantity);
+                        item = new SaleUnknownStockItemImport(line.ProductGid, line.ProductBarcode, line.ProductCode, line.Quantity);
                     }
 
                     return item;

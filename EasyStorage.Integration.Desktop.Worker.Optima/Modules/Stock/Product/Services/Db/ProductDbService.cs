@@ -91,7 +91,7 @@ public class ProductDbService
 
         // The CTE pages distinct product ids first so that offset and fetch count products, not
         // barcode rows.
-        var template = sqlBuilder.AddTemplate(
+        var productIdsTemplate = sqlBuilder.AddTemplate(
             """
                                                     WITH ProductsId_CTE (Twr_TwrId)
                                                     AS
@@ -109,7 +109,7 @@ public class ProductDbService
 
         // Built separately so its joins stay out of the paged CTE; the barcode join multiplies
         // rows per product.
-        var template2 = new SqlBuilder().AddTemplate(
+        var productsTemplate = new SqlBuilder().AddTemplate(
             @"
                                                     select P.Twr_TwrId
 		                                                    ,P.Twr_Kod
@@ -136,8 +136,8 @@ public class ProductDbService
         );
         // The CTE must come right before the select that uses it, so the order of concatenation
         // matters.
-        var finalTemplate = template.RawSql + Environment.NewLine + template2.RawSql;
-        var dbProducts = await connection.QueryAsync<ProductWithAdditionalBarcodeDbModel>(finalTemplate,
+        var sql = productIdsTemplate.RawSql + Environment.NewLine + productsTemplate.RawSql;
+        var dbProducts = await connection.QueryAsync<ProductWithAdditionalBarcodeDbModel>(sql,
             new
             {
                 skip,

@@ -52,10 +52,10 @@ public class ProductSetExportService
         var productSetsComponents = new List<IImportEntity<StockItemImportEntityReference>>();
         
         //product sets as components
-        var productComponentIds = groupedProductSets.SelectMany(p => p.Where(ps => ps.Component_Twr_Produkt == StockImportEntityTypeEnum.ProductSet).Select(ps => ps.Component_Twr_TwrId)).ToList();
+        var productSetComponentIds = groupedProductSets.SelectMany(p => p.Where(ps => ps.Component_Twr_Produkt == StockImportEntityTypeEnum.ProductSet).Select(ps => ps.Component_Twr_TwrId)).ToList();
         var productSetsInTheirOwnComponents = new List<int>();
         
-        if (productComponentIds.Any())
+        if (productSetComponentIds.Any())
         {
             // A set is marked when any of its recipe rows names its own id, or the id of a set that
             // contains it further up the recursion, as a component.
@@ -68,17 +68,17 @@ public class ProductSetExportService
             // the call does not ask for the same set again, and with no ids left it is not made, as
             // an empty id list would page through all sets. The page size equals the id count so
             // every requested component fits on one page.
-            var nestedProductSetIds = productComponentIds.Except(productSetsInTheirOwnComponents).ToList();
+            var nestedProductSetIds = productSetComponentIds.Except(productSetsInTheirOwnComponents).ToList();
             if (nestedProductSetIds.Any())
-                productSetsComponents = (await ExportInternal(connectionString, 0, productComponentIds.Count, 0,
+                productSetsComponents = (await ExportInternal(connectionString, 0, productSetComponentIds.Count, 0,
                     wmsProductSetAsProductAttributeName, wmsProductSetAsProductAttributeValue, nestedProductSetIds, componentContainingProductSetIds)).ToList();
         }        
         //products as components
-        var productsComponentIds = groupedProductSets.SelectMany(p => p.Where(ps => ps.Component_Twr_Produkt == StockImportEntityTypeEnum.Product).Select(ps => ps.Component_Twr_TwrId)).ToList();
-        if (productsComponentIds.Any())
+        var productComponentIds = groupedProductSets.SelectMany(p => p.Where(ps => ps.Component_Twr_Produkt == StockImportEntityTypeEnum.Product).Select(ps => ps.Component_Twr_TwrId)).ToList();
+        if (productComponentIds.Any())
         {
-            productSetsComponents.AddRange(await _productExportService.ExportProducts(connectionString, 0, productsComponentIds.Count, 0,
-                wmsProductSetAsProductAttributeName, wmsProductSetAsProductAttributeValue, productsComponentIds));
+            productSetsComponents.AddRange(await _productExportService.ExportProducts(connectionString, 0, productComponentIds.Count, 0,
+                wmsProductSetAsProductAttributeName, wmsProductSetAsProductAttributeValue, productComponentIds));
         }
         
         // Sets without a code or name are dropped without an error entry.
