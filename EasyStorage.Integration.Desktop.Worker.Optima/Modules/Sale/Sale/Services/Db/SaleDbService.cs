@@ -263,9 +263,8 @@ namespace EasyStorage.Integration.Desktop.Worker.Optima.Modules.Sale.Sale.Servic
                                 )";
 
             var builder = new SqlBuilder();
-            // SqlBuilder joins the Where clause and the two OrWhere clauses with OR. A document
-            // can therefore match the second branch even when TrN_ZwrId is set, unless the builder
-            // groups the terms differently.
+            // SqlBuilder puts the two OrWhere clauses in parentheses joined by OR and ANDs them with
+            // the Where clause, so a document with TrN_ZwrId set matches neither branch.
             builder.Where(@"TrN_ZwrId is null");
 
             // WZ branch: either the send-to-WMS mark is present, or the document is newer than the
